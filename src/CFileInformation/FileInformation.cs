@@ -306,15 +306,15 @@ namespace CFileInformation
                 //名称を階層ごとに変える必要がある PSPBMC.exeの名前部分は示さず、その階層位置から下を全角文字で表現して代入する
 
                 string kuzureStr;
-                // kuzureStr is rootPath up to and including its last backslash. The page name
+                // kuzureStr is rootPath up to and including its last directory separator. The page name
                 // therefore starts with the root folder's own name. For example, rootPath
                 // "C:\A\Root" and folder "C:\A\Root\Sub" give "Root_Sub" converted to full-width,
                 // plus ".html".
-                kuzureStr = rootPath.Substring(0, rootPath.LastIndexOf("\\") + 1);
+                kuzureStr = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // StrConv Wide also turns the "_" separators into full-width characters.
                 // ItemInsert builds its folder urls the same way, and the two must stay identical
                 // so that links match page names.
-                folderInfoArray[folderInfoArrayCount][0].url = Strings.StrConv(dir_.FullName.Substring(kuzureStr.Length, dir_.FullName.Length - kuzureStr.Length).Replace("\\", "_"), VbStrConv.Wide, 0) + ".html";//$で連結されていたのを全角文字"_"に置換する（txtファイルとして格納するときの要素区切りを把握しやすくするため）
+                folderInfoArray[folderInfoArrayCount][0].url = Strings.StrConv(dir_.FullName.Substring(kuzureStr.Length, dir_.FullName.Length - kuzureStr.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";//$で連結されていたのを全角文字"_"に置換する（txtファイルとして格納するときの要素区切りを把握しやすくするため）
 
                 Application.DoEvents();
 
@@ -352,12 +352,12 @@ namespace CFileInformation
                 {
                     // In fb and tfb mode the pages are one folder deeper, so the icon is
                     // referenced from "../". The other modes use "./".
-                    name_ = name_.Replace("\\", "\u3000<IMG src=\"../Folder.gif\" width=\"" + imageWidth + "\" height=\"" + imageHeight + "\" border=\"0\">");
+                    name_ = name_.Replace(Path.DirectorySeparatorChar.ToString(), "\u3000<IMG src=\"../Folder.gif\" width=\"" + imageWidth + "\" height=\"" + imageHeight + "\" border=\"0\">");
                     folderInfoArray[folderInfoArrayCount][0].label = "<IMG src=\"../Folder.gif\" width=\"" + imageWidth + "\" height=\"" + imageHeight + "\" border=\"0\">" + name_;
                 }
                 else
                 {
-                    name_ = name_.Replace("\\", "\u3000<IMG src=\"./Folder.gif\" width=\"" + imageWidth + "\" height=\"" + imageHeight + "\" border=\"0\">");
+                    name_ = name_.Replace(Path.DirectorySeparatorChar.ToString(), "\u3000<IMG src=\"./Folder.gif\" width=\"" + imageWidth + "\" height=\"" + imageHeight + "\" border=\"0\">");
                     folderInfoArray[folderInfoArrayCount][0].label = "<IMG src=\"./Folder.gif\" width=\"" + imageWidth + "\" height=\"" + imageHeight + "\" border=\"0\">" + name_;
                 }
 
@@ -431,14 +431,14 @@ namespace CFileInformation
 
                 //階層が変わるとき名称も変わる
                 string kuzureStr;
-                kuzureStr = rootPath.Substring(0, rootPath.LastIndexOf("\\") + 1);
+                kuzureStr = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 // This must match the page name that GetFolderInformation2 builds for the same
                 // folder, so the link opens that folder's page.
-                itemArray[count].url = Strings.StrConv(dir.FullName.Substring(kuzureStr.Length, dir.FullName.Length - kuzureStr.Length).Replace("\\", "_"), VbStrConv.Wide, 0) + ".html";
-                // The label is the path below rootPath with backslashes replaced by "_". For
+                itemArray[count].url = Strings.StrConv(dir.FullName.Substring(kuzureStr.Length, dir.FullName.Length - kuzureStr.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";
+                // The label is the path below rootPath with directory separators replaced by "_". For
                 // example, "Sub\Deep" becomes "Sub_Deep".
-                itemArray[count].label = dir.FullName.Substring(rootPath.Length + 1, dir.FullName.Length - rootPath.Length - 1).Replace("\\", "_");
+                itemArray[count].label = dir.FullName.Substring(rootPath.Length + 1, dir.FullName.Length - rootPath.Length - 1).Replace(Path.DirectorySeparatorChar.ToString(), "_");
                 //Folderでは拡張子内に目印を入れる。Folderfileの区別用。
                 itemArray[count].extension = "Directory";
 
@@ -730,7 +730,7 @@ namespace CFileInformation
 		/// </summary>
 		public int ImageSizeGet(string path, string WorH)
         {
-            Image myImg1 = System.Drawing.Image.FromFile(path);
+            Image myImg1 = System.Drawing.Image.FromFile(path.Replace("\\", "/"));
 
             // Any value other than "height" returns the width.
             if(WorH == "height"){
@@ -835,7 +835,7 @@ namespace CFileInformation
 
             // The source bitmap is still open until this save finishes, so sendPath must differ
             // from path.
-            bmp2.Save(sendPath, codecInfo, ep);
+            bmp2.Save(sendPath.Replace("\\", "/"), codecInfo, ep);
             bmp1.Dispose();
             bmp2.Dispose();
         }
