@@ -138,10 +138,16 @@ namespace CFileInformation
             // before the blocking work starts.
             waitDlgAnimation.Show();
             Application.DoEvents();
-            // The dialog closes only after the full tree has been scanned. An exception inside the
-            // scan leaves it open.
-            GetFolderInformation2(path, rootPath, topPageTitle, fontSizeString, flag, fbFlag, fbTopPageTitle);
-            waitDlgAnimation.Close();
+            // The dialog closes after the full tree has been scanned, and also when the scan
+            // throws.
+            try
+            {
+                GetFolderInformation2(path, rootPath, topPageTitle, fontSizeString, flag, fbFlag, fbTopPageTitle);
+            }
+            finally
+            {
+                waitDlgAnimation.Close();
+            }
         }
 
         /// <summary>
@@ -393,6 +399,7 @@ namespace CFileInformation
             folderInfoArray[0][0].path = localFile.FullName.Replace("\\", "/");
             folderInfoArray[0][0].height = localImg.Height;
             folderInfoArray[0][0].width = localImg.Width;
+            localImg.Dispose();
             folderInfoArray[0][0].extension = localFile.Extension;
             // The name is stored without its extension. The extension is kept separately, with its
             // dot.
@@ -577,6 +584,7 @@ namespace CFileInformation
                         Image myImg1 = System.Drawing.Image.FromFile(file.FullName);
                         itemArray[count].width = myImg1.Width;
                         itemArray[count].height = myImg1.Height;
+                        myImg1.Dispose();
 
                         itemArray[count].url = "file://ms0" + file.FullName.Replace("\\", "/").Substring(1, (file.FullName.Replace("\\", "/").Length) - 1);
 
@@ -616,6 +624,7 @@ namespace CFileInformation
                         Image myImg1 = System.Drawing.Image.FromFile(file.FullName);
                         itemArray[count].width = myImg1.Width;
                         itemArray[count].height = myImg1.Height;
+                        myImg1.Dispose();
 
                         itemArray[count].url = "file://ms0" + file.FullName.Replace("\\", "/").Substring(1, (file.FullName.Replace("\\", "/").Length) - 1);
 
@@ -711,12 +720,14 @@ namespace CFileInformation
         public string UrlGet(string path)
         {
             string str;
-            System.IO.StreamReader targetFile = new System.IO.StreamReader(path);
-            while ((str = targetFile.ReadLine()) != null)
+            using (System.IO.StreamReader targetFile = new System.IO.StreamReader(path))
             {
-                if (str.IndexOf("URL=") == 0)
+                while ((str = targetFile.ReadLine()) != null)
                 {
-                    return str.Substring(4, str.Length - 4);
+                    if (str.IndexOf("URL=") == 0)
+                    {
+                        return str.Substring(4, str.Length - 4);
+                    }
                 }
             }
             return "none";
@@ -730,13 +741,14 @@ namespace CFileInformation
 		/// </summary>
 		public int ImageSizeGet(string path, string WorH)
         {
-            Image myImg1 = System.Drawing.Image.FromFile(path.Replace("\\", "/"));
-
-            // Any value other than "height" returns the width.
-            if(WorH == "height"){
-                return myImg1.Height;
-            }else{
-                return myImg1.Width;
+            using (Image myImg1 = System.Drawing.Image.FromFile(path.Replace("\\", "/")))
+            {
+                // Any value other than "height" returns the width.
+                if(WorH == "height"){
+                    return myImg1.Height;
+                }else{
+                    return myImg1.Width;
+                }
             }
         }
         #endregion
@@ -918,6 +930,7 @@ namespace CFileInformation
                         urlCount = folderInfoArray_[0].url.LastIndexOf(".html");
 
                         dummyArray[durableCount][0].url = folderInfoArray_[0].url.Substring(0, urlCount) + "-" + pageCount + ".html";
+                        dummyArray[durableCount][0].name = folderInfoArray_[0].name;
                         dummyArray[durableCount][0].path = folderInfoArray_[0].path;
                         dummyArray[durableCount][0].extension = folderInfoArray_[0].extension;
 
@@ -942,8 +955,8 @@ namespace CFileInformation
                     dummyArray[durableCount - 1][storedValueCount].width = folderInfoArray_[b].width;
                     dummyArray[durableCount - 1][storedValueCount].height = folderInfoArray_[b].height;
                     dummyArray[durableCount - 1][storedValueCount].url = folderInfoArray_[b].url;
-                    //ファイル数が分割数を上回る時のみ表示させたい
-                    if (folderInfoArray_.Length > itemLargeCount + 1)
+                    //ファイル数が分割数を上回る時のみ、最初のページの見出しに表示させたい
+                    if (b == 0 && folderInfoArray_.Length > itemLargeCount + 1)
                     {
                         dummyArray[durableCount - 1][storedValueCount].label = folderInfoArray_[b].label + " (  " + 1 + "ページ ) ";
                     }

@@ -558,9 +558,9 @@ namespace CHtmlInformation
             if (extension != "Directory")
             {
                 filePath = url2.Substring(targetPath.Length, url2.Length - targetPath.Length);
-                filePath = filePath.Replace("/", "\\");
-                // Slashes are turned into backslashes before encoding, so the thumbnail src uses
-                // backslashes.
+                filePath = filePath.Replace("\\", "/");
+                // Backslashes are turned into slashes before encoding, so the thumbnail src is a
+                // web link with "/" separators.
                 icon_directory = WebUtility.HtmlEncode("../thumbnail" + filePath);
             }
 

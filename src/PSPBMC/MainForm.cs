@@ -71,8 +71,15 @@ namespace PSPBMC
         public void HtmlCreate(string targetPath, string outputPath, string topPageTitle, string flag, string fontSize, int itemLargeCount, int stringLength, string fbFlag, string fbTopPageTitle, int columnCount, string thumbType, int quality)
         {
             FileInformation fileInfo = new FileInformation(targetPath, targetPath);
-            fileInfo.GetFolderInformation(targetPath, targetPath, topPageTitle, fontSize, flag, fbFlag, fbTopPageTitle);
-            Enable = true;
+            // 読み込みに失敗しても、画面を使えるように戻す
+            try
+            {
+                fileInfo.GetFolderInformation(targetPath, targetPath, topPageTitle, fontSize, flag, fbFlag, fbTopPageTitle);
+            }
+            finally
+            {
+                Enable = true;
+            }
             fileInfo.ArrayAdjust(itemLargeCount);
 
             // TB, TF, PF, PB
@@ -185,8 +192,14 @@ namespace PSPBMC
             }
             else
             {
-                fileInfo.GetFolderInformation(targetPath, targetPath, topPageTitle, fontSize, "changer", "n", "");
-                Enable = true;
+                try
+                {
+                    fileInfo.GetFolderInformation(targetPath, targetPath, topPageTitle, fontSize, "changer", "n", "");
+                }
+                finally
+                {
+                    Enable = true;
+                }
             }
 
             // ImageIdentityCheck が元画像をここに変換しなおす

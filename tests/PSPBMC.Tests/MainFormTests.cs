@@ -89,7 +89,7 @@ namespace PSPBMC.Tests
             // 4 columns: a box of (int)(460 / 4 * 0.9) = 103
             Assert.Equal(new Size(103, 51), TestTree.SizeOf(Path.Combine(output, "thumbnail", "Sub", "wide.jpg")));
             string page = Page(Path.Combine(output, "Album"), "Ｒｏｏｔ＿Ｓｕｂ.html");
-            Assert.Contains("<TR><TD align=\"center\" width=\"115\" valign=\"bottom\"><IMG src=\"../thumbnail\\Sub\\wide.jpg\" border=\"0\"></TD></TR>", page);
+            Assert.Contains("<TR><TD align=\"center\" width=\"115\" valign=\"bottom\"><IMG src=\"../thumbnail/Sub/wide.jpg\" border=\"0\"></TD></TR>", page);
             Assert.Contains("ｗｉｄｅ．ｊｐｇ</A></TD></TR></TABLE>", page);
         }
 
