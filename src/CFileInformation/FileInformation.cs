@@ -859,7 +859,7 @@ namespace CFileInformation
         /// <summary>
 		/// MIMEタイプによって使用する画像コーデックを取得する
 		/// </summary>
-		private static System.Drawing.Imaging.ImageCodecInfo GetEncoderInfo(String mineType)
+		private static System.Drawing.Imaging.ImageCodecInfo GetEncoderInfo(String mimeType)
         {
             // Returns the first installed encoder whose MIME type matches, or null if none
             // matches.
@@ -868,7 +868,7 @@ namespace CFileInformation
 
             foreach (System.Drawing.Imaging.ImageCodecInfo encoder in encoders)
             {
-                if (encoder.MimeType == mineType)
+                if (encoder.MimeType == mimeType)
                 {
                     return encoder;
                 }
