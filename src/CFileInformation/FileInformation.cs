@@ -311,16 +311,16 @@ namespace CFileInformation
 				 * */
                 //名称を階層ごとに変える必要がある PSPBMC.exeの名前部分は示さず、その階層位置から下を全角文字で表現して代入する
 
-                string kuzureStr;
-                // kuzureStr is rootPath up to and including its last directory separator. The page name
+                string rootParentPath;
+                // rootParentPath is rootPath up to and including its last directory separator. The page name
                 // therefore starts with the root folder's own name. For example, rootPath
                 // "C:\A\Root" and folder "C:\A\Root\Sub" give "Root_Sub" converted to full-width,
                 // plus ".html".
-                kuzureStr = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                rootParentPath = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // StrConv Wide also turns the "_" separators into full-width characters.
                 // ItemInsert builds its folder urls the same way, and the two must stay identical
                 // so that links match page names.
-                folderInfoArray[folderInfoArrayCount][0].url = Strings.StrConv(dir_.FullName.Substring(kuzureStr.Length, dir_.FullName.Length - kuzureStr.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";//$で連結されていたのを全角文字"_"に置換する（txtファイルとして格納するときの要素区切りを把握しやすくするため）
+                folderInfoArray[folderInfoArrayCount][0].url = Strings.StrConv(dir_.FullName.Substring(rootParentPath.Length, dir_.FullName.Length - rootParentPath.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";//$で連結されていたのを全角文字"_"に置換する（txtファイルとして格納するときの要素区切りを把握しやすくするため）
 
                 Application.DoEvents();
 
@@ -437,12 +437,12 @@ namespace CFileInformation
                 itemArray[count].path = dir.FullName.Replace("\\", "/");
 
                 //階層が変わるとき名称も変わる
-                string kuzureStr;
-                kuzureStr = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                string rootParentPath;
+                rootParentPath = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 // This must match the page name that GetFolderInformation2 builds for the same
                 // folder, so the link opens that folder's page.
-                itemArray[count].url = Strings.StrConv(dir.FullName.Substring(kuzureStr.Length, dir.FullName.Length - kuzureStr.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";
+                itemArray[count].url = Strings.StrConv(dir.FullName.Substring(rootParentPath.Length, dir.FullName.Length - rootParentPath.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";
                 // The label is the path below rootPath with directory separators replaced by "_". For
                 // example, "Sub\Deep" becomes "Sub_Deep".
                 itemArray[count].label = dir.FullName.Substring(rootPath.Length + 1, dir.FullName.Length - rootPath.Length - 1).Replace(Path.DirectorySeparatorChar.ToString(), "_");
