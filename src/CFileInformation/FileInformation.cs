@@ -142,7 +142,7 @@ namespace CFileInformation
             // throws.
             try
             {
-                GetFolderInformation2(path, rootPath, topPageTitle, fontSizeString, flag, fbFlag, fbTopPageTitle);
+                GetFolderInformationRecursive(path, rootPath, topPageTitle, fontSizeString, flag, fbFlag, fbTopPageTitle);
             }
             finally
             {
@@ -153,7 +153,7 @@ namespace CFileInformation
         /// <summary>
 		/// フォルダ内のファイルの情報を取得（ここから再帰的に呼び出される。）
 		/// </summary>
-		public void GetFolderInformation2(string path, string rootPath, string topPageTitle, string fontSizeString, string flag, string fbFlag, string fbTopPageTitle)
+		public void GetFolderInformationRecursive(string path, string rootPath, string topPageTitle, string fontSizeString, string flag, string fbFlag, string fbTopPageTitle)
         {
 
             //ツリーフォルダ部分のイメージ用座標を求める
@@ -378,7 +378,7 @@ namespace CFileInformation
             {
                 // Recursion starts only after every direct subfolder has its own row. Rows are
                 // therefore ordered level by level within each parent, not strictly depth-first.
-                GetFolderInformation2(dir.FullName, rootPath, topPageTitle, fontSizeString, flag, fbFlag, fbTopPageTitle);
+                GetFolderInformationRecursive(dir.FullName, rootPath, topPageTitle, fontSizeString, flag, fbFlag, fbTopPageTitle);
 
             }
         }
@@ -440,7 +440,7 @@ namespace CFileInformation
                 string rootParentPath;
                 rootParentPath = rootPath.Substring(0, rootPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
-                // This must match the page name that GetFolderInformation2 builds for the same
+                // This must match the page name that GetFolderInformationRecursive builds for the same
                 // folder, so the link opens that folder's page.
                 itemArray[count].url = Strings.StrConv(dir.FullName.Substring(rootParentPath.Length, dir.FullName.Length - rootParentPath.Length).Replace(Path.DirectorySeparatorChar.ToString(), "_"), VbStrConv.Wide, 0) + ".html";
                 // The label is the path below rootPath with directory separators replaced by "_". For
