@@ -561,7 +561,7 @@ namespace CFileInformation
                     if (file.Extension == ".jpg" | file.Extension == ".jpeg" | file.Extension == ".gif" | file.Extension == ".png" | file.Extension == ".JPG" | file.Extension == ".JPEG" | file.Extension == ".GIF" | file.Extension == ".PNG")
                     {
                         // The main form is disabled and the dialog advances one step per image.
-                        // The shown code does not re-enable the form.
+                        // MainForm enables it again once the scan ends.
                         waitDlgAnimation.Owner = MainForm.MainFormInstance;
                         MainForm.MainFormInstance.Enable = false;
                         //timerを使って実行されているステップを表示
