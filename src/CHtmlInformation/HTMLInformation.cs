@@ -151,28 +151,28 @@ namespace CHtmlInformation
             // each entry.
             int preferImageSizeW;
             int preferImageSizeH;
-            string fotoStr;
+            string fontSize;
             switch (fontSizeStr)
             {
                 case "S":
                     preferImageSizeW = 12;
                     preferImageSizeH = 12;
-                    fotoStr = "-1";
+                    fontSize = "-1";
                     break;
                 case "M":
                     preferImageSizeW = 16;
                     preferImageSizeH = 16;
-                    fotoStr = "+0";
+                    fontSize = "+0";
                     break;
                 case "L":
                     preferImageSizeW = 20;
                     preferImageSizeH = 20;
-                    fotoStr = "+1";
+                    fontSize = "+1";
                     break;
                 default:
                     preferImageSizeW = 1;
                     preferImageSizeH = 1;
-                    fotoStr = "0";
+                    fontSize = "0";
                     break;
             }
 
@@ -468,19 +468,19 @@ namespace CHtmlInformation
                 // other file shows the full name plus its extension. Directories show the full
                 // name.
                 if(extension == ".url")
-                htmlSauce = tmpHtmlSauce + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><FONT size=\"" + fotoStr + "\">" + WebUtility.HtmlEncode(name.Substring(0, stringLength)) + "</A>";
+                htmlSauce = tmpHtmlSauce + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><FONT size=\"" + fontSize + "\">" + WebUtility.HtmlEncode(name.Substring(0, stringLength)) + "</A>";
                 else
-                htmlSauce = tmpHtmlSauce + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><FONT size=\"" + fotoStr + "\">" + WebUtility.HtmlEncode(name + extension) + "</A>";
+                htmlSauce = tmpHtmlSauce + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><FONT size=\"" + fontSize + "\">" + WebUtility.HtmlEncode(name + extension) + "</A>";
             }
             else
             {
                 // The album link is fixed and relative, so the page must sit next to the Album
                 // folder.
                 if (url == "@")
-                    htmlSauce = tmpHtmlSauce + "<A href=\"./Album/Album.html\"><FONT size=\"" + fotoStr + "\">" + WebUtility.HtmlEncode(name) + "</A>";
+                    htmlSauce = tmpHtmlSauce + "<A href=\"./Album/Album.html\"><FONT size=\"" + fontSize + "\">" + WebUtility.HtmlEncode(name) + "</A>";
                 else
                 {
-                    htmlSauce = tmpHtmlSauce + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><FONT size=\"" + fotoStr + "\">" + WebUtility.HtmlEncode(name) + "</A>";
+                    htmlSauce = tmpHtmlSauce + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><FONT size=\"" + fontSize + "\">" + WebUtility.HtmlEncode(name) + "</A>";
                 }
             }
 
@@ -661,21 +661,21 @@ namespace CHtmlInformation
         /// </summary>
         public string ThumbItemStringHTMLGet(string url, string name, string extension, string fontSizeStr, int largeColumnSize, string targetPath, int stringLength)
         {
-            string fotoStr = "";
+            string fontSize = "";
             switch (fontSizeStr)
             {
                 case "S":
-                    fotoStr = "-1";
+                    fontSize = "-1";
                     break;
                 case "M":
-                    fotoStr = "+0";
+                    fontSize = "+0";
                     break;
                 case "L":
-                    fotoStr = "+1";
+                    fontSize = "+1";
                     break;
                 default:
                     // The fallback size "0" is used when fontSizeStr is not "S", "M" or "L".
-                    fotoStr = "0";
+                    fontSize = "0";
                     break;
             }
 
@@ -716,7 +716,7 @@ namespace CHtmlInformation
 
                     // Directory captions are HTML-encoded and keep their normal width. Their
                     // extension is not added.
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + WebUtility.HtmlEncode(name.Substring(0, stringLength)) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + WebUtility.HtmlEncode(name.Substring(0, stringLength)) + "</A></TD>";
                     break;
 
                 //テキスト
@@ -729,7 +729,7 @@ namespace CHtmlInformation
                     // File captions are cut to stringLength, the extension is added, and the whole
                     // text is turned to full-width characters with StrConv Wide. The caption is
                     // not HTML-encoded.
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 case ".TXT":
@@ -738,7 +738,7 @@ namespace CHtmlInformation
                         stringLength = name.Length;
                     }
 
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //Flash
@@ -747,7 +747,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 case ".SWF":
@@ -755,7 +755,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //HTML
@@ -764,7 +764,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 case ".HTM":
@@ -772,7 +772,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //HTML
@@ -781,7 +781,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 case ".HTML":
@@ -789,7 +789,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //JPG
@@ -798,7 +798,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 case ".jpeg":
@@ -806,7 +806,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //JPG
@@ -815,7 +815,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //JPG
@@ -824,7 +824,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //JPG
@@ -833,7 +833,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 case ".JPEG":
@@ -841,7 +841,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //JPG
@@ -850,7 +850,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
 
                 //JPG
@@ -859,7 +859,7 @@ namespace CHtmlInformation
                     {
                         stringLength = name.Length;
                     }
-                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fotoStr + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
+                    htmlSauce = htmlSauce + thumbItemHTML + "<A href=\"" + url + "\"><FONT size=\"" + fontSize + "\">" + Microsoft.VisualBasic.Strings.StrConv(name.Substring(0, stringLength) + extension, Microsoft.VisualBasic.VbStrConv.Wide, 0) + "</A></TD>";
                     break;
             }
 
