@@ -679,19 +679,11 @@ namespace CHtmlInformation
                     break;
             }
 
+            // A largeColumnSize of 0 throws here.
             int preferImageSize = 460 / largeColumnSize;
-            // preferImageWidth2 is computed but not used in this method. A largeColumnSize of 0
-            // still throws here.
-            int preferImageWidth2 = 460 / largeColumnSize;
 
             // url is encoded once, up front. The name is encoded only in the Directory case.
             url = WebUtility.HtmlEncode(url);
-
-            // プログラムの存在するディレクトリを取得
-            string tmpExecuteDirectory;
-            tmpExecuteDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-
-            CFileInformation.FileInformation FileInfo = new CFileInformation.FileInformation("", "");
 
             //htmlソース作成
             string htmlSauce = "";
