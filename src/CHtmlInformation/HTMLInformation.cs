@@ -82,11 +82,11 @@ namespace CHtmlInformation
             string htmlSauce = "";
 
             {
-                CFileInformation.FileInformation FileInfo = new CFileInformation.FileInformation("", "");
-                int imageSizeW = FileInfo.ImageConvert(48, 48, 12, 12, "width");
+                CFileInformation.FileInformation fileInfo = new CFileInformation.FileInformation("", "");
+                int imageSizeW = fileInfo.ImageConvert(48, 48, 12, 12, "width");
                 // Treats the icon as 48x48 and scales it into a 12-pixel box, the same size the
                 // "S" setting uses for entries.
-                int imageSizeH = FileInfo.ImageConvert(48, 48, 12, 12, "height");
+                int imageSizeH = fileInfo.ImageConvert(48, 48, 12, 12, "height");
 
                 // The page colour is used for the 1-pixel rows inside the table. This draws thin
                 // lines between the table-colour edges.
@@ -185,7 +185,7 @@ namespace CHtmlInformation
             // アイコンファイルへのパスを作成
             string tmpHtmlSauce;
 
-            CFileInformation.FileInformation FileInfo = new CFileInformation.FileInformation("", "");
+            CFileInformation.FileInformation fileInfo = new CFileInformation.FileInformation("", "");
 
             // アイコン実寸とアイコンのサウンド作成
             int imageSizeW = 0;
@@ -289,18 +289,18 @@ namespace CHtmlInformation
                     // fixed link to ./Album/Album.html further down.
                     if ( url == "@")
                     {
-                        imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\MyPicture.gif", "width");
-                        imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\MyPicture.gif", "height");
-                        imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                        imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                        imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\MyPicture.gif", "width");
+                        imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\MyPicture.gif", "height");
+                        imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                        imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                         tmpHtmlSauce = "<IMG src=\"" + icon_myPicture + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     }
                     else
                     {
-                        imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "width");
-                        imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "height");
-                        imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                        imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                        imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "width");
+                        imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "height");
+                        imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                        imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                         tmpHtmlSauce = "<IMG src=\"" + icon_folderWidget + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
 
                     }
@@ -308,146 +308,146 @@ namespace CHtmlInformation
 
                 //テキスト
                 case ".txt":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_txt + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".TXT":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_txt + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //Flash
                 case ".swf":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_swf + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".SWF":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_swf + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //HTML
                 case ".htm":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_htm + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".HTM":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_htm + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //HTML
                 case ".html":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_htm + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".HTML":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_htm + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //リンク(いらない…)
                 case ".url":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Favorite.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Favorite.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Favorite.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Favorite.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + icon_favorite + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //JPG
                 case ".jpg":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
                 
                 case ".jpeg":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".gif":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //JPG
                 case ".png":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //JPG
                 case ".JPG":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
                 
                 case ".JPEG":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\JPG.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".GIF":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //JPG
                 case ".PNG":
-                    imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
-                    imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
-                    imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
-                    imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
+                    imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "width");
+                    imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\GIF.gif", "height");
+                    imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
+                    imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
                     tmpHtmlSauce = "<IMG src=\"" + image_JPG + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
@@ -504,14 +504,14 @@ namespace CHtmlInformation
             string tmpExecuteDirectory;
             tmpExecuteDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-            CFileInformation.FileInformation FileInfo = new CFileInformation.FileInformation("", "");
+            CFileInformation.FileInformation fileInfo = new CFileInformation.FileInformation("", "");
 
             // アイコン実寸とアイコンのサウンド作成
-            int imageSizeW = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "width");
-            int imageSizeH = FileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "height");
+            int imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "width");
+            int imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "height");
             // Both box sides are the same, so the icon keeps its shape inside a square.
-            int imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "width");
-            int imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "height");
+            int imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "width");
+            int imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "height");
 
             //画像ファイル用アイコン
             string icon_txt;
@@ -540,14 +540,14 @@ namespace CHtmlInformation
             {
                 // The size is read before url2 is rewritten, because the rewritten value is a
                 // page-relative link, not a file path.
-                imageSizeW = FileInfo.ImageSizeGet(url2.Replace("/", "\\"), "width");
-                imageSizeH = FileInfo.ImageSizeGet(url2.Replace("/", "\\"), "height");
+                imageSizeW = fileInfo.ImageSizeGet(url2.Replace("/", "\\"), "width");
+                imageSizeH = fileInfo.ImageSizeGet(url2.Replace("/", "\\"), "height");
                 // Replaces the first two characters of url2 with "../..". url2 must be at least 2
                 // characters long, or Substring throws.
                 url2 = "../.." + url2.Substring(2, url2.Length - 2);
                 // The picture is scaled into the same square box that the icons use.
-                imageConvertSizeW = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "width");
-                imageConvertSizeH = FileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "height");
+                imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "width");
+                imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "height");
                 htmlSauce = thumbItemHTML + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><IMG src=\"" + WebUtility.HtmlEncode(url2) + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"></A></TD>";
                 return htmlSauce;
             }
@@ -867,7 +867,7 @@ namespace CHtmlInformation
         /// <returns>HTML文</returns>
         public string TopPageReturn(string fontColor, string bgColor, string fontSizeStr)
         {
-            CFileInformation.FileInformation FileInfo = new CFileInformation.FileInformation("", "");
+            CFileInformation.FileInformation fileInfo = new CFileInformation.FileInformation("", "");
 
             // ページ戻りアイコン
             int imageSizeW = 0;
@@ -878,18 +878,18 @@ namespace CHtmlInformation
             switch (fontSizeStr)
             {
                 case "S":
-                    imageSizeW = FileInfo.ImageConvert(48, 48, 10, 10, "width");
-                    imageSizeH = FileInfo.ImageConvert(48, 48, 10, 10, "height");
+                    imageSizeW = fileInfo.ImageConvert(48, 48, 10, 10, "width");
+                    imageSizeH = fileInfo.ImageConvert(48, 48, 10, 10, "height");
                     sizeStr = "-1";
                     break;
                 case "M":
-                    imageSizeW = FileInfo.ImageConvert(48, 48, 14, 14, "width");
-                    imageSizeH = FileInfo.ImageConvert(48, 48, 14, 14, "height");
+                    imageSizeW = fileInfo.ImageConvert(48, 48, 14, 14, "width");
+                    imageSizeH = fileInfo.ImageConvert(48, 48, 14, 14, "height");
                     sizeStr = "+0";
                     break;
                 case "L":
-                    imageSizeW = FileInfo.ImageConvert(48, 48, 18, 18, "width");
-                    imageSizeH = FileInfo.ImageConvert(48, 48, 18, 18, "height");
+                    imageSizeW = fileInfo.ImageConvert(48, 48, 18, 18, "width");
+                    imageSizeH = fileInfo.ImageConvert(48, 48, 18, 18, "height");
                     sizeStr = "+1";
                     break;
                 default:
