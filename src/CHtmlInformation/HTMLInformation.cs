@@ -492,13 +492,13 @@ namespace CHtmlInformation
         /// Builds one thumbnail cell of a grid whose width is split into largeColumnSize columns. A
         /// largeColumnSize of 0 throws DivideByZeroException.
         /// </summary>
-        public string ThumbItemHTMLGet(string type, string url2, string url, string name, string extension, string fontSizeStr, int largeColumnSize, string targetPath, string driveName)
+        public string ThumbItemHTMLGet(string type, string itemPath, string url, string name, string extension, string fontSizeStr, int largeColumnSize, string targetPath, string driveName)
         {
             // The cell width with no 0.9 factor, so the image leaves a margin inside the cell.
             int preferImageSize = 460 / largeColumnSize;
             // The division is done in integers before the 0.9 factor. With 4 columns, 460 / 4 =
             // 115, then 115 * 0.9 = 103.5, which is truncated to 103.
-            int preferImageWidth2 = (int)(460 / largeColumnSize * 0.9); 
+            int preferImageWidth = (int)(460 / largeColumnSize * 0.9);
 
             // プログラムの存在するディレクトリを取得
             string tmpExecuteDirectory;
@@ -510,8 +510,8 @@ namespace CHtmlInformation
             int imageSizeW = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "width");
             int imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "height");
             // Both box sides are the same, so the icon keeps its shape inside a square.
-            int imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "width");
-            int imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "height");
+            int imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth, preferImageWidth, "width");
+            int imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth, preferImageWidth, "height");
 
             //画像ファイル用アイコン
             string icon_txt;
@@ -538,26 +538,26 @@ namespace CHtmlInformation
             // 画像そのものを縮小表示する
             if (type == "2" && (extension == ".jpg" | extension == ".jpeg" | extension == ".png" | extension == ".gif" | extension == ".JPG" | extension == ".JPEG" | extension == ".PNG" | extension == ".GIF"))
             {
-                // The size is read before url2 is rewritten, because the rewritten value is a
+                // The size is read before itemPath is rewritten, because the rewritten value is a
                 // page-relative link, not a file path.
-                imageSizeW = fileInfo.ImageSizeGet(url2.Replace("/", "\\"), "width");
-                imageSizeH = fileInfo.ImageSizeGet(url2.Replace("/", "\\"), "height");
-                // Replaces the first two characters of url2 with "../..". url2 must be at least 2
+                imageSizeW = fileInfo.ImageSizeGet(itemPath.Replace("/", "\\"), "width");
+                imageSizeH = fileInfo.ImageSizeGet(itemPath.Replace("/", "\\"), "height");
+                // Replaces the first two characters of itemPath with "../..". itemPath must be at least 2
                 // characters long, or Substring throws.
-                url2 = "../.." + url2.Substring(2, url2.Length - 2);
+                itemPath = "../.." + itemPath.Substring(2, itemPath.Length - 2);
                 // The picture is scaled into the same square box that the icons use.
-                imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "width");
-                imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth2, preferImageWidth2, "height");
-                htmlSauce = thumbItemHTML + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><IMG src=\"" + WebUtility.HtmlEncode(url2) + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"></A></TD>";
+                imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth, preferImageWidth, "width");
+                imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageWidth, preferImageWidth, "height");
+                htmlSauce = thumbItemHTML + "<A href=\"" + WebUtility.HtmlEncode(url) + "\"><IMG src=\"" + WebUtility.HtmlEncode(itemPath) + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"></A></TD>";
                 return htmlSauce;
             }
 
-            // For files, the part of url2 after targetPath is used as a path under ../thumbnail.
-            // url2 must be at least as long as targetPath, and the cut assumes url2 begins with
+            // For files, the part of itemPath after targetPath is used as a path under ../thumbnail.
+            // itemPath must be at least as long as targetPath, and the cut assumes itemPath begins with
             // it. For directories icon_directory stays the folder icon.
             if (extension != "Directory")
             {
-                filePath = url2.Substring(targetPath.Length, url2.Length - targetPath.Length);
+                filePath = itemPath.Substring(targetPath.Length, itemPath.Length - targetPath.Length);
                 filePath = filePath.Replace("\\", "/");
                 // Backslashes are turned into slashes before encoding, so the thumbnail src is a
                 // web link with "/" separators.
