@@ -201,7 +201,7 @@ namespace CHtmlInformation
             //指定拡張子をオリジナルアイコンとして表示
             // 読み込む画像に応じたアイコンのHTMLを書き出す
 
-            string icon_folderWidget = "";
+            string icon_folder = "";
             string icon_favorite = "";
             string icon_txt = "";
             string icon_swf = "";
@@ -262,14 +262,14 @@ namespace CHtmlInformation
                         break;
                 }
                 icon_swf = "../swf.gif";
-                icon_folderWidget = "../Folder.gif";
+                icon_folder = "../Folder.gif";
                 icon_txt = "../Text.gif";
                 icon_favorite = "../Favorite.gif";
                 icon_htm = "../HTML.gif";
             }
             else
             {
-                icon_folderWidget = "./Folder.gif";
+                icon_folder = "./Folder.gif";
                 icon_favorite = "./Favorite.gif";
             }
             // This path is set for both flag values. It is only used for the "@" directory entry
@@ -301,7 +301,7 @@ namespace CHtmlInformation
                         imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Folder.gif", "height");
                         imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
                         imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
-                        tmpHtmlSauce = "<IMG src=\"" + icon_folderWidget + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
+                        tmpHtmlSauce = "<IMG src=\"" + icon_folder + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
 
                     }
                     break;
@@ -312,7 +312,7 @@ namespace CHtmlInformation
                     imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
                     imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
                     imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
-                    tmpHtmlSauce = "<IMG src=\"" + icon_txt + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
+                    tmpHtmlSauce = "<IMG src=\"" + icon_txt + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".TXT":
@@ -329,7 +329,7 @@ namespace CHtmlInformation
                     imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\Text.gif", "height");
                     imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
                     imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
-                    tmpHtmlSauce = "<IMG src=\"" + icon_swf + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
+                    tmpHtmlSauce = "<IMG src=\"" + icon_swf + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".SWF":
@@ -346,7 +346,7 @@ namespace CHtmlInformation
                     imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
                     imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
                     imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
-                    tmpHtmlSauce = "<IMG src=\"" + icon_htm + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
+                    tmpHtmlSauce = "<IMG src=\"" + icon_htm + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".HTM":
@@ -363,7 +363,7 @@ namespace CHtmlInformation
                     imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
                     imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
                     imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
-                    tmpHtmlSauce = "<IMG src=\"" + icon_htm + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
+                    tmpHtmlSauce = "<IMG src=\"" + icon_htm + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 case ".HTML":
@@ -371,7 +371,7 @@ namespace CHtmlInformation
                     imageSizeH = fileInfo.ImageSizeGet(tmpExecuteDirectory + "\\Icon\\HTML.gif", "height");
                     imageConvertSizeW = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "width");
                     imageConvertSizeH = fileInfo.ImageConvert(imageSizeW, imageSizeH, preferImageSizeW, preferImageSizeH, "height");
-                    tmpHtmlSauce = "<IMG src=\"" + icon_htm + "" + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
+                    tmpHtmlSauce = "<IMG src=\"" + icon_htm + "\" width=\"" + imageConvertSizeW + "\" height=\"" + imageConvertSizeH + "\" border=\"0\"> ";
                     break;
 
                 //リンク(いらない…)
